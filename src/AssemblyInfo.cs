@@ -1,0 +1,6 @@
+namespace DeepL.Views.Dialogs
+{
+    internal class AssemblyInfo
+    {
+    }
+}
