@@ -1,0 +1,7 @@
+namespace DeepL.ViewModels.Dialogs.Display
+{
+    public interface IDisplayFolderDialog
+    {
+        string? Show(string description, string? startFolder = null);
+    }
+}

@@ -1,0 +1,4 @@
+namespace DeepL.ViewModels.Dialogs.Display
+{
+    public sealed record MessageBoxButtonInfo(string Text, MessageBoxAnswer Answer, MessageBoxButtonStyle Style);
+}

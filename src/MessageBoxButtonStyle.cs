@@ -1,0 +1,8 @@
+namespace DeepL.ViewModels.Dialogs.Display
+{
+    public enum MessageBoxButtonStyle
+    {
+        Primary,
+        Cancel
+    }
+}
