@@ -11,7 +11,7 @@ namespace DeepL.Views.Dialogs
         /// </summary>
         public string? Show(string description, string? startFolder = null)
         {
-            using FolderBrowserDialog fileBrowserDialog = new()
+            using FolderBrowserDialog folderBrowserDialog = new()
             {
                 Description = description,
                 ShowNewFolderButton = true,
@@ -19,7 +19,7 @@ namespace DeepL.Views.Dialogs
             };
 
             // Only OK counts as a selection; every other result maps to null.
-            return fileBrowserDialog.ShowDialog() == DialogResult.OK ? fileBrowserDialog.SelectedPath : null;
+            return folderBrowserDialog.ShowDialog() == DialogResult.OK ? folderBrowserDialog.SelectedPath : null;
         }
     }
 }
