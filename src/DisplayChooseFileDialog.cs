@@ -59,7 +59,7 @@ namespace DeepL.Views.Dialogs
         /// </summary>
         private static string ConvertToFilter(IEnumerable<string> fileExtensions)
         {
-            return " |" + string.Join(";", fileExtensions.Select(@extension => "*" + @extension));
+            return " |" + string.Join(";", fileExtensions.Select(extension => "*" + extension));
         }
     }
 }
