@@ -29,7 +29,7 @@ namespace DeepL.Views.Dialogs
         /// </summary>
         public MessageBoxAnswer ShowDialog(string title, string message, IReadOnlyList<MessageBoxButtonInfo> buttons)
         {
-            IMessageBoxButtonViewModel[] buttonViewModels = [.. buttons.Select(t => messageBoxButtonViewModelFactory(t))];
+            IMessageBoxButtonViewModel[] buttonViewModels = [.. buttons.Select(button => messageBoxButtonViewModelFactory(button))];
             IMessageBoxViewModel messageBoxViewModel = messageBoxViewModelFactory(new Tuple<string, string>(title, message), buttonViewModels);
             // This may be null when no window is active; the view accepts a null owner.
             Window? ownerWindow = currentActiveWindow.GetCurrentActiveWindow();
