@@ -16,11 +16,9 @@ namespace DeepL.Views.Dialogs
         /// </summary>
         public override object? Convert(object value, Type targetType, object? parameter, CultureInfo culture)
         {
-            Application application = Application.Current;
-
             // Falls back to an empty Style when the resource is missing, so the binding never
             // receives null.
-            return application.TryFindResource(value is MessageBoxButtonStyle buttonStyle && buttonStyle != MessageBoxButtonStyle.Cancel ? "PrimaryButtonStyle" : "BasicButtonStyle") ?? new Style();
+            return Application.Current.TryFindResource(value is MessageBoxButtonStyle buttonStyle && buttonStyle != MessageBoxButtonStyle.Cancel ? "PrimaryButtonStyle" : "BasicButtonStyle") ?? new Style();
         }
     }
 }
