@@ -22,20 +22,20 @@ namespace DeepL.Views.Dialogs
             this.logger = logger;
         }
 
-        public string? Show(string title, string filterText, string filterExtension, string? initialDirectory = null, string? initalFilename = null)
+        public string? Show(string title, string filterText, string filterExtension, string? initialDirectory = null, string? initialFilename = null)
         {
             // Each filter tuple is (description, extension with leading dot), e.g. ("Text",
             // ".txt").
-            return Show(title, [new Tuple<string, string>(filterText, filterExtension)], initialDirectory, initalFilename);
+            return Show(title, [new Tuple<string, string>(filterText, filterExtension)], initialDirectory, initialFilename);
         }
 
-        public string? Show(string title, IEnumerable<Tuple<string, string>> filterExtensions, string? initialDirectory = null, string? initalFilename = null)
+        public string? Show(string title, IEnumerable<Tuple<string, string>> filterExtensions, string? initialDirectory = null, string? initialFilename = null)
         {
             // First() throws on an empty sequence, so at least one filter is required.
             List<Tuple<string, string>> filters = filterExtensions.ToList();
             SaveFileDialog fileDialog = new()
             {
-                FileName = initalFilename ?? string.Empty,
+                FileName = initialFilename ?? string.Empty,
                 DefaultExt = filters.First().Item2,
                 Filter = string.Join("|", filters.Select(filter => $"{filter.Item1} (*{filter.Item2})|*{filter.Item2}")),
                 Title = title
